@@ -1,0 +1,12 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary> 
+    /// Represents the possible positions of an ad view.
+    /// </summary>
+    public enum AdPosition
+    {
+        Top,
+
+        Bottom,
+    }
+}

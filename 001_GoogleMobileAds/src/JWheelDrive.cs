@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum JWheelDrive
+{
+    Front,
+    Back,
+    All
+}

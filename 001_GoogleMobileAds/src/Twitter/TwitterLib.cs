@@ -1,0 +1,21 @@
+using System.Security.Cryptography;
+
+
+namespace Twitter
+{
+    #region Token Classes
+    public class RequestTokenResponse
+    {
+        public string Token { get; set; }
+        public string TokenSecret { get; set; }
+    }
+
+    public class AccessTokenResponse
+    {
+        public string Token { get; set; }
+        public string TokenSecret { get; set; }
+        public string UserId { get; set; }
+        public string ScreenName { get; set; }
+    }
+    #endregion
+}

@@ -1,0 +1,4 @@
+namespace Twitter
+{
+    public delegate void AccessTokenCallback(bool success, AccessTokenResponse response);
+}

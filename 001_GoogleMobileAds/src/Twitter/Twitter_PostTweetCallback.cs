@@ -1,0 +1,4 @@
+namespace Twitter
+{
+    public delegate void PostTweetCallback(bool success);
+}

@@ -1,0 +1,4 @@
+namespace Twitter
+{
+    public delegate void RequestTokenCallback(bool success, RequestTokenResponse response);
+}

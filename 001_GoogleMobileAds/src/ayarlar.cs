@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ayarlar : MonoBehaviour {
+
+    public void basildi() {
+        Application.LoadLevel("ayarlar");
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class bedavaaltin : MonoBehaviour
+{
+    public void basildi()
+    {
+        Application.LoadLevel("bedavaaltin");
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class drifthiztext : MonoBehaviour
+{
+	void Start()
+	{
+	}
+	void Update()
+	{
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class fren : TouchLogicV2
+{  
+    public bool disableTouches;
+    public Texture sagnormal;
+    public Texture sagbasili;
+
+    public override void Update()
+    {
+        if (!disableTouches)
+        {
+            base.Update();
+        }
+    }
+
+    public override void OnTouchBegan()
+    {
+        PlayerPrefs.SetInt ("fren", 1);
+        
+    }
+    public override void OnTouchEnded()
+    {
+     
+        PlayerPrefs.SetInt ("fren", 0);
+    
+    }
+}

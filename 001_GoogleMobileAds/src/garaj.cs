@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class garaj : MonoBehaviour {
+
+    public void basildi() {
+        Application.LoadLevel("garaj1");
+    }
+}

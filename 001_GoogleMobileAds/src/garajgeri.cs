@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class garajgeri : MonoBehaviour {
+    
+
+	public void Basildi()
+    {
+        garajileri.i--;
+    }
+}

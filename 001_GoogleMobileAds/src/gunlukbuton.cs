@@ -1,0 +1,18 @@
+using UnityEngine;
+using System;
+
+public class gunlukbuton : MonoBehaviour
+{
+    int altin;
+    public void Tiklandi()
+    {
+        altin = PlayerPrefs.GetInt("altin");
+        PlayerPrefs.SetInt("altin", altin + 2000);
+        PlayerPrefs.SetInt("gunlukbonus",1);
+        PlayerPrefs.SetInt("Dun", Convert.ToInt32(DateTime.Now.Day));
+        PlayerPrefs.SetInt("Ay", Convert.ToInt32(DateTime.Now.Month));
+        PlayerPrefs.SetInt("Yil", Convert.ToInt32(DateTime.Now.Year));
+        PlayerPrefs.SetInt("Dunstart",1);
+    }
+
+}

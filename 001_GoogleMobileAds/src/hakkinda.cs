@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class hakkinda : MonoBehaviour
+{
+    public void basildi()
+    {
+        Application.LoadLevel("hakkinda");
+    }
+}

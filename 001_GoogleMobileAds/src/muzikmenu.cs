@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class muzikmenu : MonoBehaviour
+{
+    public static bool created;
+    public static bool muzik = true;
+    int sesacik;
+    int seskapali;
+
+    void Start()
+    {
+    }
+    void Awake()
+    {
+
+        if (!created)
+        {
+            DontDestroyOnLoad(gameObject);
+            created = true;
+            muzik = true;
+            audio.Play();
+            PlayerPrefs.SetInt("muzikmenu", 1);
+        }
+        else
+        {
+            audio.Pause();
+
+        }
+
+    }
+
+
+    void OnLevelWasLoaded(int level)
+    {
+
+        if (level == 11 || level == 12 || level == 13 || level == 14 || level == 16 || level==22 || level==23)
+        {
+            muzik = false;
+            audio.Pause();
+        }
+
+    }
+    void Update()
+    {
+        sesacik=PlayerPrefs.GetInt("sesacik");
+        seskapali = PlayerPrefs.GetInt("seskapali");
+        if(sesacik==1)
+        {
+            AudioListener.pause=false;
+        }
+        if (seskapali == 1)
+        {
+            AudioListener.pause=true;
+        }
+        OnLevelWasLoaded(Application.loadedLevel);
+
+    }
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class oyna : MonoBehaviour
+{
+
+    public void basildi() {
+
+        Application.LoadLevel("changemode");
+    
+    }
+
+}

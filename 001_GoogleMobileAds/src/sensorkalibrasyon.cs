@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class sensorkalibrasyon : MonoBehaviour
+{
+	public GameObject panel;
+	public GameObject yazi;
+	public GameObject buton;
+
+	public void Basildi()
+	{
+		panel.SetActive (true);
+		yazi.SetActive (true);
+		buton.SetActive (true);
+	}
+}

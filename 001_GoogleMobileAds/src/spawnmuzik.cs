@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class spawnmuzik : MonoBehaviour {
+	public GameObject prefab;
+	int muzik;
+	// Use this for initialization
+	void Start () {
+		
+		
+		prefab = GameObject.FindWithTag("muzik");
+		
+		
+		if (muzikmenu.muzik == false)
+		{			
+			prefab.audio.Play();
+			muzikmenu.muzik = true;
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+[System.Serializable]
+public class LapText : MonoBehaviour {
+
+	public Text potext;
+
+	public int tursayisi;
+
+	void Awake () {
+		
+		potext=(Text)GetComponent(typeof(Text));}
+	
+	void OnGUI(){
+		
+		potext.text = CarCheckpoint.currentLap + " / " + tursayisi;
+		}
+
+}

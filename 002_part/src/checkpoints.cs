@@ -1,0 +1,75 @@
+using UnityEngine;
+[System.Serializable]
+public class checkpoints : MonoBehaviour {
+
+public static Transform playerTransform;
+	public static Transform aitransform1 ;
+	public static Transform aitransform2 ;
+
+	
+	void Start () {
+
+		playerTransform = GameObject.FindWithTag ("Player").transform;
+		aitransform1 = GameObject.FindWithTag("AI_1").transform;
+		aitransform2 = GameObject.FindWithTag("AI_2").transform;
+
+		}
+	
+	void OnTriggerEnter (Collider other) {
+		if (other.CompareTag ("Player")) {
+				if (transform == ((CarCheckpoint)playerTransform.GetComponent (typeof(CarCheckpoint))).checkPointArray [CarCheckpoint.currentCheckpoint].transform) {
+						if (CarCheckpoint.currentCheckpoint + 1 < ((CarCheckpoint)playerTransform.GetComponent (typeof(CarCheckpoint))).checkPointArray.Length) {
+								if (CarCheckpoint.currentCheckpoint == 0) {
+										CarCheckpoint.currentLap++;
+	
+								}
+
+
+								CarCheckpoint.currentCheckpoint++;
+
+						} else {
+								CarCheckpoint.currentCheckpoint = 0;
+
+
+						}
+				}
+		}
+
+		if (other.CompareTag ("AI_1")) {
+				if (transform == ((CarCheckpointAI)aitransform1.GetComponent (typeof(CarCheckpointAI))).checkPointArray [CarCheckpointAI.currentCheckpoint].transform) {
+						if (CarCheckpointAI.currentCheckpoint + 1 < ((CarCheckpointAI)aitransform1.GetComponent (typeof(CarCheckpointAI))).checkPointArray.Length) {
+								if (CarCheckpointAI.currentCheckpoint == 0) {
+										CarCheckpointAI.currentLap++;
+	
+								}
+
+
+								CarCheckpointAI.currentCheckpoint++;
+
+						} else {
+								CarCheckpointAI.currentCheckpoint = 0;
+
+
+						}
+				}
+		}
+		if (other.CompareTag ("AI_2")) {
+						if (transform == ((CarCheckpointAI2)aitransform2.GetComponent (typeof(CarCheckpointAI2))).checkPointArray [CarCheckpointAI2.currentCheckpoint].transform) {
+								if (CarCheckpointAI2.currentCheckpoint + 1 < ((CarCheckpointAI2)aitransform2.GetComponent (typeof(CarCheckpointAI2))).checkPointArray.Length) {
+										if (CarCheckpointAI2.currentCheckpoint == 0) {
+												CarCheckpointAI2.currentLap++;
+		
+										}
+	
+	
+										CarCheckpointAI2.currentCheckpoint++;
+	
+								} else {
+										CarCheckpointAI2.currentCheckpoint = 0;
+	
+	
+								}
+						}
+				}
+	}
+}

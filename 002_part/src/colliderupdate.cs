@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class colliderupdate : MonoBehaviour {
+
+	public static int degdi;
+	public int tursayisi;
+	void Start () {
+	
+		degdi=0;}
+	void OnTriggerEnter (Collider other) {
+	
+	if (other.collider.tag == "Player"&& CarCheckpoint.currentLap>=tursayisi){
+	//load
+	Application.LoadLevel("loading1");
+	
+	}
+	
+	
+	}
+	
+	
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+[System.Serializable]
+public class gaz1 : MonoBehaviour {
+
+	public GUITexture buton;
+	// Update is called once per frame
+	void Update () {
+	
+		foreach (Touch ua in Input.touches)
+		{
+			if (ua.phase == TouchPhase.Began&&buton.HitTest(ua.position))
+			{
+				PlayerPrefs.SetInt("gaz", 1);
+				
+			}
+			else
+			{
+				PlayerPrefs.SetInt("gaz", 0);
+			}
+		}
+			}
+}

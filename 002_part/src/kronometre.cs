@@ -1,0 +1,43 @@
+using UnityEngine;
+using UnityEngine.UI;
+[System.Serializable]
+public class kronometre : MonoBehaviour {
+	
+	public static float Saniye;
+	public static float Dakika;
+	public static float Sanise;
+
+	public Text potext;
+
+	void Start ()
+	{
+		Sanise = 0;
+		Saniye =0;
+		Dakika =0;
+	}
+	void Awake () {
+		
+		potext=(Text)GetComponent(typeof(Text));}
+
+	void Update ()
+	{
+	    
+		Sanise += Time.deltaTime*60 ;
+		if(Sanise >= 60)
+		{   
+			Saniye +=1;
+			Sanise =0;
+		}
+		if(Saniye >= 60)
+		{
+			Dakika +=1;
+			Saniye =0;
+		}
+		}
+	void OnGUI ()
+	{
+		
+		potext.text = Dakika.ToString("00") + "." + Saniye.ToString("00") +"." + Sanise.ToString("00") + "";
+		
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class loading3 : MonoBehaviour {
+
+	// Use this for initialization
+	IEnumerator Start () {
+		yield return new WaitForSeconds(5);
+		Application.LoadLevel("pist3");
+		}
+	
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class rigidbodyoff : MonoBehaviour {
+
+    public GameObject uc;
+    public GameObject iki;
+    public GameObject bir;
+
+    private int yarisbitti;
+    IEnumerator Start()
+    {
+        rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+
+        uc.SetActive(true);
+        yield return new WaitForSeconds(1);
+		uc.SetActive(false);
+        iki.SetActive(true);
+        yield return new WaitForSeconds(1);
+		iki.SetActive(false);
+        bir.SetActive(true);
+        yield return new WaitForSeconds(1);
+       	bir.SetActive(false);
+  
+        rigidbody.constraints = RigidbodyConstraints.None;
+    }
+
+    void Update()
+    {
+        yarisbitti = PlayerPrefs.GetInt("yarisbitti");
+        if (yarisbitti == 1)
+        {
+            rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+        }
+    }
+}
