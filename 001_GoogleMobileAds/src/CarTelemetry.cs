@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class CarTelemetry : MonoBehaviour {
+
+	public static float SpeedMS;
+
+	void Update () {
+		SpeedMS = rigidbody.velocity.magnitude;
+	}
+}
