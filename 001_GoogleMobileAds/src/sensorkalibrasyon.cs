@@ -12,4 +12,12 @@ public class sensorkalibrasyon : MonoBehaviour
 		yazi.SetActive (true);
 		buton.SetActive (true);
 	}
+
+	public void KalibreBasildi()
+	{
+		PlayerPrefs.SetFloat ("sensorkalibre", Input.acceleration.x);
+		panel.SetActive (false);
+		yazi.SetActive (false);
+		buton.SetActive (false);
+	}
 }
