@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -98,5 +100,163 @@ public class RaceTests : Scene
         car.velocity = Vector3.zero;
         Engine.Frame();
         Assert.False(camera.ruzgar.activeSelf);
+    }
+
+    [Fact]
+    public void CountdownHoldsTheCarThenReleasesItUntilTheRaceEnds()
+    {
+        rigidbodyoff start = Add<Rigidbody>().gameObject.AddComponent<rigidbodyoff>();
+        (start.uc, start.iki, start.bir) = (new GameObject("3"), new GameObject("2"), new GameObject("1"));
+        foreach (GameObject digit in new[] { start.uc, start.iki, start.bir }) digit.SetActive(false);
+        bool[] Shown() => new[] { start.uc.activeSelf, start.iki.activeSelf, start.bir.activeSelf };
+        Engine.Frame();
+        Assert.Equal(RigidbodyConstraints.FreezePosition, start.rigidbody.constraints);
+        Assert.Equal(new[] { true, false, false }, Shown());
+        Engine.Frame(52);
+        Assert.Equal(new[] { false, true, false }, Shown());
+        Engine.Frame(50);
+        Assert.Equal(new[] { false, false, true }, Shown());
+        Engine.Frame(50);
+        Assert.Equal(new[] { false, false, false }, Shown());
+        Assert.Equal(RigidbodyConstraints.None, start.rigidbody.constraints);
+        PlayerPrefs.SetInt("yarisbitti", 1);
+        Engine.Frame();
+        Assert.Equal(RigidbodyConstraints.FreezePosition, start.rigidbody.constraints);
+    }
+
+    [Theory]
+    [InlineData(2, 0, 0, 1, 1, 3, 10, 1)]
+    [InlineData(1, 1, 1, 2, 2, 2, 50, 3)]
+    [InlineData(1, 1, 1, 2, 1, 3, 10, 2)]
+    [InlineData(1, 1, 1, 2, 2, 2, 30, 2)]
+    [InlineData(1, 2, 0, 2, 2, 2, 30, 2)]
+    public void PositionComesFromLapsCheckpointsAndDistance(int lap, int lapAi, int lapAi2, int cp, int cpAi, int cpAi2, float dist, int expected)
+    {
+        (CarCheckpoint.currentLap, CarCheckpointAI.currentLap, CarCheckpointAI2.currentLap) = (lap, lapAi, lapAi2);
+        (CarCheckpoint.currentCheckpoint, CarCheckpointAI.currentCheckpoint, CarCheckpointAI2.currentCheckpoint) = (cp, cpAi, cpAi2);
+        (CarCheckpoint.dist, CarCheckpointAI.dist, CarCheckpointAI2.dist) = (dist, 20, 40);
+        Text text = Add<siralama>().gameObject.AddComponent<Text>();
+        text.gameObject.AddComponent<PositionText>();
+        Engine.Frame();
+        Assert.Equal(expected + " / 3", text.text);
+    }
+
+    [Fact]
+    public void SingleRivalPositionComparesWithTheFirstAi()
+    {
+        siralama1 position = Add<siralama1>();
+        (CarCheckpoint.currentLap, CarCheckpointAI.currentLap, CarCheckpointAI2.currentLap) = (1, 2, 2);
+        (CarCheckpoint.dist, CarCheckpointAI.dist) = (10, 20);
+        Engine.Frame();
+        Assert.Equal(3f, position.position);
+        (CarCheckpoint.currentLap, CarCheckpoint.currentCheckpoint, CarCheckpointAI.currentLap, CarCheckpointAI.currentCheckpoint) = (2, 1, 2, 1);
+        (CarCheckpoint.dist, CarCheckpointAI.dist) = (50, 20);
+        Engine.Frame();
+        Assert.Equal(2f, position.position);
+        CarCheckpoint.currentCheckpoint = 2;
+        Engine.Frame();
+        Assert.Equal(1f, position.position);
+    }
+
+    [Fact]
+    public void TimerCountsFramesAndStopsWhilePaused()
+    {
+        Text clock = Add<Text>();
+        clock.gameObject.AddComponent<kronometre>();
+        Engine.Frame(110);
+        Assert.Matches(new Regex(@"^00\.02\.\d\d$"), clock.text);
+        string shown = clock.text;
+        Time.timeScale = 0;
+        Engine.Frame(100);
+        Assert.Equal(shown, clock.text);
+        Time.timeScale = 1;
+        Engine.Frame(3000);
+        Assert.StartsWith("01.", clock.text);
+    }
+
+    [Fact]
+    public void FinishPaysThePrizeOfThePositionAndShowsItsTexts()
+    {
+        PlayerPrefs.SetInt("English", 1);
+        PlayerPrefs.SetInt("altin", 100);
+        bitisstart panelStart = Add<bitisstart>();
+        (panelStart.direksiyon, panelStart.yazilar) = (new GameObject("wheel"), new GameObject("texts"));
+        yarisbitis finish = Add<yarisbitis>();
+        (finish.tursayisi, finish.altin1, finish.altin2, finish.altin3) = (2, 3000, 2000, 1000);
+        finish.bitis = new GameObject("finish panel");
+        finish.bitis.SetActive(false);
+        finish.yazitr = Objects(15);
+        finish.yazien = Objects(15);
+        CarCheckpoint.currentLap = 1;
+        Engine.Frame();
+        Assert.False(finish.bitis.activeSelf || panelStart.direksiyon.activeSelf || panelStart.yazilar.activeSelf);
+        PlayerPrefs.SetInt("driftbitis", 50);
+        CarCheckpoint.currentLap = 2;
+        siralama.position = 2;
+        Engine.Frame(2);
+        Assert.True(finish.bitis.activeSelf);
+        Assert.Equal((1, 2150), (PlayerPrefs.GetInt("yarisbitti"), PlayerPrefs.GetInt("altin")));
+        Assert.Equal(new[] { 1, 4, 12, 14 }, Enumerable.Range(0, 15).Where(i => finish.yazien[i].activeSelf));
+        Assert.All(finish.yazitr, o => Assert.True(o.activeSelf));
+    }
+
+    [Fact]
+    public void EndAndPauseButtonsLoadTheirLevelAndCountTowardsAnAd()
+    {
+        ReklamInterstitial.i = 0;
+        bitisdevam next = Add<bitisdevam>();
+        next.BasildiDrift();
+        Engine.Frame();
+        Assert.Equal(("driftmodu", 1), (Application.loadedLevelName, ReklamInterstitial.i));
+        Add<bitisdevam>().Basildi();
+        Engine.Frame();
+        Assert.Equal("startgame", Application.loadedLevelName);
+        bitistekrar retry = Add<bitistekrar>();
+        retry.loadings = 7;
+        retry.Basildi();
+        Engine.Frame();
+        Assert.Equal(("startgame", 3), (Application.loadedLevelName, ReklamInterstitial.i));
+        retry.loadings = 3;
+        retry.Basildi();
+        Engine.Frame();
+        Assert.Equal(("loading3", 4), (Application.loadedLevelName, ReklamInterstitial.i));
+    }
+
+    [Fact]
+    public void PauseStopsTimeAndItsMenuResumesRestartsOrLeaves()
+    {
+        PlayerPrefs.SetInt("English", 1);
+        pause button = Add<pause>();
+        (button.turkceobje, button.englishobje, button.direksiyon) = (new GameObject("tr"), new GameObject("en"), new GameObject("wheel"));
+        button.turkceobje.SetActive(false);
+        button.englishobje.SetActive(false);
+        pausemenu menu = Add<pausemenu>();
+        (menu.turkceobje, menu.englishobje, menu.direksiyon, menu.loadings) = (button.turkceobje, button.englishobje, button.direksiyon, 2);
+        pausekontrol highlights = Add<pausekontrol>();
+        highlights.trayar = Buttons(7);
+        highlights.enayar = Buttons(7);
+        Engine.Frame();
+        button.Basildi();
+        Assert.Equal((0f, 1, false, true, false), (Time.timeScale, PlayerPrefs.GetInt("oyundurdu"), button.direksiyon.activeSelf, button.englishobje.activeSelf, button.turkceobje.activeSelf));
+
+        pauseayar settings = Add<pauseayar>();
+        settings.SesKapali();
+        settings.KontrolSensor();
+        settings.MuzikKapali();
+        Engine.Frame();
+        Color[] expected = { Color.white, Color.yellow, Color.yellow, Color.white, Color.white, Color.yellow, Color.white };
+        Assert.Equal(expected, highlights.enayar.Select(b => b.image.color));
+        Assert.Equal(expected, highlights.trayar.Select(b => b.image.color));
+
+        menu.Devam();
+        Assert.Equal((1f, 0, true, false), (Time.timeScale, PlayerPrefs.GetInt("oyundurdu"), button.direksiyon.activeSelf, button.englishobje.activeSelf));
+        ReklamInterstitial.i = 0;
+        menu.Restart();
+        Engine.Frame();
+        Assert.Equal(("loading2", 1), (Application.loadedLevelName, ReklamInterstitial.i));
+        Time.timeScale = 0;
+        Add<pausemenu>().Menu();
+        Engine.Frame();
+        Assert.Equal(("menu", 2, 1f), (Application.loadedLevelName, ReklamInterstitial.i, Time.timeScale));
     }
 }
