@@ -162,7 +162,6 @@ namespace UnityEngine
     {
         public static float timeScale = 1;
         public static float deltaTime => Engine.step * timeScale;
-        public static float time => (float)Engine.time;
     }
 
     public static class Debug

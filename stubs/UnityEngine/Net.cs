@@ -17,7 +17,7 @@ namespace UnityEngine
     {
         public string text = "";
         public string error;
-        public byte[] bytes = new byte[0];
+        byte[] bytes = new byte[0];
 
         public WWW(string url) : this(url, null) { }
 
