@@ -53,15 +53,17 @@ namespace UnityEngine
         protected readonly string className;
         public AndroidJavaObject(string className) { this.className = className; }
 
-        public void Call(string methodName, params object[] args) =>
-            Debug.Log(className + ".Call " + methodName + "(" + string.Join(", ", args.Select(a => "" + a)) + ")");
+        public void Call(string methodName, params object[] args) => Log(".Call ", methodName, args);
 
         /// <summary>No Java runs here, so the answer is the type's default.</summary>
         public T CallStatic<T>(string methodName, params object[] args)
         {
-            Debug.Log(className + ".CallStatic " + methodName + "(" + string.Join(", ", args.Select(a => "" + a)) + ")");
+            Log(".CallStatic ", methodName, args);
             return default;
         }
+
+        void Log(string kind, string methodName, object[] args) =>
+            Debug.Log(className + kind + methodName + "(" + string.Join(", ", args.Select(a => "" + a)) + ")");
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -46,7 +46,7 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = (GameObject)original;
             GameObject copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.activeSelf = source.activeSelf;
             copy.transform.position = position;
@@ -60,7 +60,7 @@ namespace UnityEngine
                 if (clone is MonoBehaviour mb) { mb.awoken = false; mb.started = false; }
             }
             if (copy.activeSelf) copy.AwakeAll();
-            return original is GameObject ? copy : copy.GetComponent(original.GetType());
+            return copy;
         }
     }
 
