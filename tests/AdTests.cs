@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class AdTests : Scene
@@ -45,6 +46,11 @@ public class AdTests : Scene
         freeGold.Basildi();
         Assert.Equal(550, PlayerPrefs.GetInt("altin"));
         Assert.Equal(3, Debug.lines.Count(l => l == Video));
+        Advertisement.nextResult = ShowResult.Skipped;
+        menu.Basildi();
+        offers.videobasildi();
+        freeGold.Basildi();
+        Assert.Equal(550, PlayerPrefs.GetInt("altin"));
     }
 
     [Fact]

@@ -98,10 +98,25 @@ public class ServerTests : Scene, IDisposable
         Assert.All(screen.butonDizi, b => Assert.False(b.interactable));
     }
 
+    [Fact]
+    public void OffersAndGamesArrivingAfterTheThreeSecondWaitStillFillTheirButtons()
+    {
+        Online(data);
+        (bedavaAltinVeri.gelenDizi, digerOyunlarimizVeri.gelenDizi) = (null, null);
+        (bedavaAltinKontrol screen, Text status) = FreeGoldScreen();
+        DigerOyunlarimizKontrol panel = OtherGamesPanel();
+        MonoBehaviour[] requests = { status.GetComponent<bedavaAltinVeri>(), GameObject.FindWithTag("games request").GetComponent<digerOyunlarimizVeri>() };
+        foreach (MonoBehaviour request in requests) request.enabled = false;
+        Engine.Frame(160);
+        foreach (MonoBehaviour request in requests) request.enabled = true;
+        Engine.Frame(20);
+        Assert.All(screen.butonDizi.Concat(panel.butonDizi), b => Assert.True(b.interactable));
+    }
+
     static DigerOyunlarimizKontrol OtherGamesPanel()
     {
         PlayerPrefs.SetInt("English", 1);
-        Add<digerOyunlarimizVeri>();
+        Add<digerOyunlarimizVeri>().tag = "games request";
         DigerOyunlarimizKontrol panel = Add<DigerOyunlarimizKontrol>();
         panel.durumText = Add<Text>();
         panel.digerOyunlar = new GameObject("panel");

@@ -26,6 +26,8 @@ public class DigerOyunlarimizKontrol : MonoBehaviour
         sayac = 0;
         PlayerPrefs.SetInt("digeroyunlarimiz", 0);
         yield return new WaitForSeconds(3f);
+        // On a slow connection the games come later; wait for them.
+        while (digerOyunlarimizVeri.gelenDizi == null) yield return null;
         try
         {
             // Entries come in pairs, an image URL at each even index and a link after it, so 16
@@ -50,12 +52,13 @@ public class DigerOyunlarimizKontrol : MonoBehaviour
             butonDizi[i].GetComponent<UnityEngine.EventSystems.EventTrigger>().enabled = false;
         }
 
-        for (int i = 0; i < resimURL.Length; i++)
+        for (int i = 0; i < sayac; i++)
         {
             string gurl = resimURL[i].ToString().Trim();
             WWW www = new WWW(gurl);
             // Images load one after another, each waiting for the previous download.
             yield return www;
+            if (www.error != null) continue;
             spriteRect = new Rect(0, 0, www.texture.width, www.texture.height);
             Vector2 geciciPivot = new Vector2(0.5f, 0.5f);
          

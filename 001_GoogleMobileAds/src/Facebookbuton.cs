@@ -121,15 +121,17 @@ public class Facebookbuton : MonoBehaviour {
 
 	public void videobasildi() {
 
-		if (videoprefs == 1) {
-			altin = PlayerPrefs.GetInt ("altin");
-			// Gold is added before Show is called, whatever the ad's outcome.
-			PlayerPrefs.SetInt ("altin", altin + 150);
-		}
+		bool odul = videoprefs == 1;
 
 		if (Advertisement.isReady("defaultVideoAndPictureZone"))
 		{
-			Advertisement.Show("defaultVideoAndPictureZone", new ShowOptions());
+			// Gold is added once the video has been watched to its end.
+			Advertisement.Show("defaultVideoAndPictureZone", new ShowOptions { resultCallback = sonuc => {
+				if (odul && sonuc == ShowResult.Finished) {
+					altin = PlayerPrefs.GetInt ("altin");
+					PlayerPrefs.SetInt ("altin", altin + 150);
+				}
+			}});
 		}
 	}
 }

@@ -44,6 +44,8 @@ public class bedavaAltinKontrol : MonoBehaviour {
     IEnumerator Start () {
 
         yield return new  WaitForSeconds (3);
+        // On a slow connection the offers come later; wait for them.
+        while (bedavaAltinVeri.gelenDizi == null) yield return null;
 
         
         sayac = 0;
@@ -77,12 +79,13 @@ public class bedavaAltinKontrol : MonoBehaviour {
 
         
         
-        for (int i = 0; i < url.Length; i++)
+        for (int i = 0; i < sayac; i++)
         {
             string gurl = url [i].ToString ().Trim();
             WWW www = new WWW(gurl);
             // Images download one after another, and each yield waits for its download to finish.
             yield return www;
+            if (www.error != null) continue;
 
             spriteRect = new Rect(0, 0, www.texture.width, www.texture.height);
             Vector2 geciciPivot = new Vector2(0.5f, 0.5f);

@@ -39,14 +39,18 @@ public class videomenu : MonoBehaviour
 	}
 	public void Basildi()
 	{
-		if(videoprefs == 1)
-		{
-			altin = PlayerPrefs.GetInt("altin");
-			PlayerPrefs.SetInt("altin", altin + 150);
-		}
+		bool odul = videoprefs == 1;
 		if(Advertisement.isReady("defaultVideoAndPictureZone"))
 		{
-			Advertisement.Show("defaultVideoAndPictureZone", new ShowOptions()); 
+			// The 150 gold is paid once the video has been watched to its end.
+			Advertisement.Show("defaultVideoAndPictureZone", new ShowOptions { resultCallback = sonuc =>
+			{
+				if(odul && sonuc == ShowResult.Finished)
+				{
+					altin = PlayerPrefs.GetInt("altin");
+					PlayerPrefs.SetInt("altin", altin + 150);
+				}
+			}}); 
 		}
 	}
 }

@@ -5,13 +5,20 @@ using UnityEngine;
 
 namespace UnityEngine.Advertisements
 {
-    public class ShowOptions { }
+    public enum ShowResult { Failed, Skipped, Finished }
+
+    public class ShowOptions
+    {
+        public System.Action<ShowResult> resultCallback { get; set; }
+    }
 
     public static class Advertisement
     {
         internal static bool initialized;
         public static bool isSupported => true;
         public static bool allowPrecache;
+        /// <summary>How a shown ad ends, set by the host: watched to its end unless it says otherwise.</summary>
+        public static ShowResult nextResult = ShowResult.Finished;
 
         public static void Initialize(string appId, bool testMode)
         {
@@ -20,7 +27,11 @@ namespace UnityEngine.Advertisements
         }
 
         public static bool isReady(string zoneId) => initialized;
-        public static void Show(string zoneId, ShowOptions options) => Debug.Log("Advertisement.Show " + zoneId);
+        public static void Show(string zoneId, ShowOptions options)
+        {
+            Debug.Log("Advertisement.Show " + zoneId);
+            options?.resultCallback?.Invoke(nextResult);
+        }
     }
 }
 

@@ -72,6 +72,7 @@ namespace UnityEngine
             RenderSettings.fog = false;
             RenderSettings.fogDensity = 0;
             Advertisements.Advertisement.initialized = false;
+            Advertisements.Advertisement.nextResult = Advertisements.ShowResult.Finished;
             Debug.lines.Clear();
         }
 
