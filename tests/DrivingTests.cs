@@ -110,7 +110,11 @@ public class DrivingTests : Scene
         Touch(700, 50, TouchPhase.Began);
         Engine.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("gaz"));
-        Touch(700, 50, TouchPhase.Stationary);
+        Input.touches = new[] { new Touch { position = new Vector2(700, 50), phase = TouchPhase.Stationary },
+            new Touch { fingerId = 1, position = new Vector2(100, 50), phase = TouchPhase.Began } };
+        Engine.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("gaz"));
+        Touch(700, 50, TouchPhase.Ended);
         Engine.Frame();
         Assert.Equal(0, PlayerPrefs.GetInt("gaz"));
 

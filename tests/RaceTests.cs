@@ -130,32 +130,20 @@ public class RaceTests : Scene
     [InlineData(1, 1, 1, 2, 1, 3, 10, 2)]
     [InlineData(1, 1, 1, 2, 2, 2, 30, 2)]
     [InlineData(1, 2, 0, 2, 2, 2, 30, 2)]
-    public void PositionComesFromLapsCheckpointsAndDistance(int lap, int lapAi, int lapAi2, int cp, int cpAi, int cpAi2, float dist, int expected)
+    [InlineData(1, 1, 1, 2, 2, 1, 10, 1)]
+    [InlineData(1, 2, 2, 1, 1, 1, 10, 3)]
+    public void BothPositionScriptsRankThePlayerFromLapsCheckpointsAndDistance(int lap, int lapAi, int lapAi2, int cp, int cpAi, int cpAi2, float dist, int expected)
     {
         (CarCheckpoint.currentLap, CarCheckpointAI.currentLap, CarCheckpointAI2.currentLap) = (lap, lapAi, lapAi2);
         (CarCheckpoint.currentCheckpoint, CarCheckpointAI.currentCheckpoint, CarCheckpointAI2.currentCheckpoint) = (cp, cpAi, cpAi2);
         (CarCheckpoint.dist, CarCheckpointAI.dist, CarCheckpointAI2.dist) = (dist, 20, 40);
+        siralama.position = 0;
         Text text = Add<siralama>().gameObject.AddComponent<Text>();
         text.gameObject.AddComponent<PositionText>();
+        siralama1 label = text.gameObject.AddComponent<siralama1>();
         Engine.Frame();
         Assert.Equal(expected + " / 3", text.text);
-    }
-
-    [Fact]
-    public void SingleRivalPositionComparesWithTheFirstAi()
-    {
-        siralama1 position = Add<siralama1>();
-        (CarCheckpoint.currentLap, CarCheckpointAI.currentLap, CarCheckpointAI2.currentLap) = (1, 2, 2);
-        (CarCheckpoint.dist, CarCheckpointAI.dist) = (10, 20);
-        Engine.Frame();
-        Assert.Equal(3f, position.position);
-        (CarCheckpoint.currentLap, CarCheckpoint.currentCheckpoint, CarCheckpointAI.currentLap, CarCheckpointAI.currentCheckpoint) = (2, 1, 2, 1);
-        (CarCheckpoint.dist, CarCheckpointAI.dist) = (50, 20);
-        Engine.Frame();
-        Assert.Equal(2f, position.position);
-        CarCheckpoint.currentCheckpoint = 2;
-        Engine.Frame();
-        Assert.Equal(1f, position.position);
+        Assert.Equal(expected, label.position);
     }
 
     [Fact]

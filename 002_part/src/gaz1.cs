@@ -8,10 +8,10 @@ public class gaz1 : MonoBehaviour {
 	
 		foreach (Touch ua in Input.touches)
 		{
-			if (ua.phase == TouchPhase.Began&&buton.HitTest(ua.position))
+			if (ua.phase != TouchPhase.Ended&&ua.phase != TouchPhase.Canceled&&buton.HitTest(ua.position))
 			{
 				PlayerPrefs.SetInt("gaz", 1);
-				
+				break;
 			}
 			else
 			{

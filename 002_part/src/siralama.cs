@@ -113,6 +113,24 @@ public class siralama : MonoBehaviour {
 								position = 1;
 						}
 					}
+					if (CarCheckpoint.currentCheckpoint == CarCheckpointAI.currentCheckpoint && CarCheckpoint.currentCheckpoint != CarCheckpointAI2.currentCheckpoint) {
+						int ai2onde = CarCheckpoint.currentCheckpoint < CarCheckpointAI2.currentCheckpoint ? 1 : 0;
+						if (CarCheckpoint.dist > CarCheckpointAI.dist) {
+								position = 2 + ai2onde;
+						}
+						if (CarCheckpoint.dist < CarCheckpointAI.dist) {
+								position = 1 + ai2onde;
+						}
+					}
+					if (CarCheckpoint.currentCheckpoint == CarCheckpointAI2.currentCheckpoint && CarCheckpoint.currentCheckpoint != CarCheckpointAI.currentCheckpoint) {
+						int ai1onde = CarCheckpoint.currentCheckpoint < CarCheckpointAI.currentCheckpoint ? 1 : 0;
+						if (CarCheckpoint.dist > CarCheckpointAI2.dist) {
+								position = 2 + ai1onde;
+						}
+						if (CarCheckpoint.dist < CarCheckpointAI2.dist) {
+								position = 1 + ai1onde;
+						}
+					}
 			}
 }
 	}
