@@ -5,6 +5,6 @@ public class CarTelemetry : MonoBehaviour {
 	public static float SpeedMS;
 
 	void Update () {
-		SpeedMS = rigidbody.velocity.magnitude;
+		SpeedMS = GetComponent<Rigidbody>().velocity.magnitude;
 	}
 }

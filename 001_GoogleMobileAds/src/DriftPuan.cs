@@ -37,7 +37,7 @@ public class DriftPuan : MonoBehaviour {
 		
 		// Audio volume is the slide signal; above 0.30 one skid mark per wheel spawns every
 		// physics step, even while paused.
-		if(gameObject.audio.volume>0.30f){
+		if(gameObject.GetComponent<AudioSource>().volume>0.30f){
 			if(SlipPrefab){
 				Instantiate(SlipPrefab,sagteker.transform.position,Quaternion.identity);
 				Instantiate(SlipPrefab,solteker.transform.position,Quaternion.identity);
@@ -49,7 +49,7 @@ public class DriftPuan : MonoBehaviour {
 		if(oyundurdu==0){
 			// The scoring threshold is lower, so slides between 0.25 and 0.30 score without marks;
 			// 50 steps at +4 give 200.
-			if(gameObject.audio.volume>0.25f)
+			if(gameObject.GetComponent<AudioSource>().volume>0.25f)
 			{
 				driftaltin +=4;
 				

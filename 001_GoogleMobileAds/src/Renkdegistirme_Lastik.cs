@@ -9,12 +9,12 @@ public class Renkdegistirme_Lastik : MonoBehaviour {
 	void Start () 
 	{
 		
-		materialsayisi = renderer.materials.Length;
+		materialsayisi = GetComponent<Renderer>().materials.Length;
 		
 		for(int i = 0; i < materialsayisi; i++)
 		{
-			if (renderer.materials[i].shader.name == "Mobile/Specular") {
-				renderer.materials[i].color = newColor;
+			if (GetComponent<Renderer>().materials[i].shader.name == "Mobile/Specular") {
+				GetComponent<Renderer>().materials[i].color = newColor;
 			}
 			
 			

@@ -6,7 +6,7 @@ public class TouchLogicV2 : MonoBehaviour
     {
         foreach (Touch touch in Input.touches)
         {
-            if (guiTexture.HitTest(touch.position))
+            if (GetComponent<GUITexture>().HitTest(touch.position))
             {
                 if (touch.phase == TouchPhase.Began)
                 {

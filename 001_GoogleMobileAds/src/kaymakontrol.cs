@@ -11,7 +11,7 @@ public class kaymakontrol : MonoBehaviour {
 	// sound's volume, which DriftPuan reads, and "Slip", which DriftmodPuan reads.
 	void FixedUpdate () {
 		kayma = Mathf.Clamp01(Mathf.Max(Kayma(asolteker), Kayma(asagteker)));
-		gameObject.audio.volume = kayma;
+		gameObject.GetComponent<AudioSource>().volume = kayma;
 		if (kayma > 0.25f) {
 			PlayerPrefs.SetInt("Slip", 1);
 		}

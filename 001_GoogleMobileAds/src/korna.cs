@@ -6,14 +6,14 @@ public class korna : MonoBehaviour
 
 	public void Basildi()
 	{
-		if (audio.isPlaying) 
+		if (GetComponent<AudioSource>().isPlaying) 
 		{
 
 		}
 		else
 		{
-			audio.clip = otherClip;
-			audio.Play ();
+			GetComponent<AudioSource>().clip = otherClip;
+			GetComponent<AudioSource>().Play ();
 		}
 	}
 }

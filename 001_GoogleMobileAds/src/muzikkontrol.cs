@@ -15,24 +15,24 @@ public class muzikkontrol : MonoBehaviour
 		rndmuzik = Random.Range(0,4);
 		if(rndmuzik == 0)
 		{
-			audio.clip = muzikdizi[0];
-			audio.volume = 1.0f;
-			audio.Play();
+			GetComponent<AudioSource>().clip = muzikdizi[0];
+			GetComponent<AudioSource>().volume = 1.0f;
+			GetComponent<AudioSource>().Play();
 		}
 		if(rndmuzik == 1)
 		{
-			audio.clip = muzikdizi[1];
-			audio.Play();
+			GetComponent<AudioSource>().clip = muzikdizi[1];
+			GetComponent<AudioSource>().Play();
 		}
 		if(rndmuzik == 2)
 		{
-			audio.clip = muzikdizi[2];
-			audio.Play();
+			GetComponent<AudioSource>().clip = muzikdizi[2];
+			GetComponent<AudioSource>().Play();
 		}
 		if(rndmuzik == 3)
 		{
-			audio.clip = muzikdizi[3];
-			audio.Play();
+			GetComponent<AudioSource>().clip = muzikdizi[3];
+			GetComponent<AudioSource>().Play();
 		}
 	}
 	void Update()
@@ -42,11 +42,11 @@ public class muzikkontrol : MonoBehaviour
 
 		if(muzikacik == 1)
 		{
-			gameObject.audio.enabled = true;
+			gameObject.GetComponent<AudioSource>().enabled = true;
 		}
 		if(muzikkapali == 1)
 		{
-			gameObject.audio.enabled = false;
+			gameObject.GetComponent<AudioSource>().enabled = false;
 		}
 	}
 }

@@ -18,12 +18,12 @@ public class muzikmenu : MonoBehaviour
             DontDestroyOnLoad(gameObject);
             created = true;
             muzik = true;
-            audio.Play();
+            GetComponent<AudioSource>().Play();
             PlayerPrefs.SetInt("muzikmenu", 1);
         }
         else
         {
-            audio.Pause();
+            GetComponent<AudioSource>().Pause();
 
         }
 
@@ -36,7 +36,7 @@ public class muzikmenu : MonoBehaviour
         if (level == 11 || level == 12 || level == 13 || level == 14 || level == 16 || level==22 || level==23)
         {
             muzik = false;
-            audio.Pause();
+            GetComponent<AudioSource>().Pause();
         }
 
     }

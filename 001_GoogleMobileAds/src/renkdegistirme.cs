@@ -11,15 +11,15 @@ public class renkdegistirme : MonoBehaviour {
 
 	void Start(){
 
-		materialsayisi = renderer.materials.Length;
+		materialsayisi = GetComponent<Renderer>().materials.Length;
 	
 		for (int i = 0; i <materialsayisi; i++) { 
 		
 		
 			// Only materials with exactly this shader name get the colour; all others keep theirs.
-			if(renderer.materials [i].shader.name == "HardSurface/Hardsurface Free/Opaque Diffuse"){
+			if(GetComponent<Renderer>().materials [i].shader.name == "HardSurface/Hardsurface Free/Opaque Diffuse"){
 				
-				renderer.materials [i].color = newColor;
+				GetComponent<Renderer>().materials [i].color = newColor;
 				
 				
 			}

@@ -12,7 +12,7 @@ public class spawnmuzik : MonoBehaviour {
 		
 		if (muzikmenu.muzik == false)
 		{			
-			prefab.audio.Play();
+			prefab.GetComponent<AudioSource>().Play();
 			muzikmenu.muzik = true;
 		}
 	}

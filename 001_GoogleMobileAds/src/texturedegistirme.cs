@@ -12,16 +12,16 @@ public class texturedegistirme : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		materialsayisi =  renderer.materials.Length;
+		materialsayisi =  GetComponent<Renderer>().materials.Length;
 		for (int i = 0; i < materialsayisi; ++i) 
 		{
-			if (renderer.materials[i].shader.name == "Mobile/Diffuse") 
+			if (GetComponent<Renderer>().materials[i].shader.name == "Mobile/Diffuse") 
 			{
-				renderer.materials[i].mainTexture = newTexture;
+				GetComponent<Renderer>().materials[i].mainTexture = newTexture;
 			}
-			if (renderer.materials[i].shader.name == "Mobile/Bumped Diffuse") 
+			if (GetComponent<Renderer>().materials[i].shader.name == "Mobile/Bumped Diffuse") 
 			{
-				renderer.materials[i].mainTexture = newTexturedge;
+				GetComponent<Renderer>().materials[i].mainTexture = newTexturedge;
 			}
 		}
 	}

@@ -33,11 +33,11 @@ public class PlayerCar_Script : MonoBehaviour
 
     public void Start()
     {
-        Vector3 centerOfMass = this.rigidbody.centerOfMass;
+        Vector3 centerOfMass = this.GetComponent<Rigidbody>().centerOfMass;
         centerOfMass.x = this.COMX;
         centerOfMass.y = this.COMY;
         centerOfMass.z = this.COMZ;
-        this.rigidbody.centerOfMass = centerOfMass;
+        this.GetComponent<Rigidbody>().centerOfMass = centerOfMass;
     }
 
     public void Update()
@@ -54,14 +54,14 @@ public class PlayerCar_Script : MonoBehaviour
         direksiyondeger = PlayerPrefs.GetFloat("direksiyondeger");
 
         // Reapplied every frame so COM changes take effect while running.
-        Vector3 centerOfMass = this.rigidbody.centerOfMass;
+        Vector3 centerOfMass = this.GetComponent<Rigidbody>().centerOfMass;
         centerOfMass.x = this.COMX;
         centerOfMass.y = this.COMY;
         centerOfMass.z = this.COMZ;
-        this.rigidbody.centerOfMass = centerOfMass;
+        this.GetComponent<Rigidbody>().centerOfMass = centerOfMass;
 
         // Drag rises with speed: 50 m/s gives 0.2.
-        this.rigidbody.drag = this.rigidbody.velocity.magnitude / 250;
+        this.GetComponent<Rigidbody>().drag = this.GetComponent<Rigidbody>().velocity.magnitude / 250;
 
         // Average rear-wheel rpm scaled by gear and differential, then clamped to 0..10000.
         // Example: 300 rpm in a 2.0 gear with 3.21 gives 1926.
@@ -73,9 +73,9 @@ public class PlayerCar_Script : MonoBehaviour
         this.ShiftGears();
 
         //Engine Pitch
-        this.audio.pitch = Mathf.Abs(this.EngineRPM / this.MaxEngineRPM) + 0.5f;
-        if (this.audio.pitch > 1.5f)
-            this.audio.pitch = 1.5f;
+        this.GetComponent<AudioSource>().pitch = Mathf.Abs(this.EngineRPM / this.MaxEngineRPM) + 0.5f;
+        if (this.GetComponent<AudioSource>().pitch > 1.5f)
+            this.GetComponent<AudioSource>().pitch = 1.5f;
 
         // Wheelstorque
         BackLeftWheel.motorTorque = (this.EngineTorque * this.GearRatio[this.CurrentGear]) * this.DifferentialRatio * Input.GetAxis("Vertical") * 100;
@@ -133,7 +133,7 @@ public class PlayerCar_Script : MonoBehaviour
         {            
             // The handbrake replaces the speed/250 drag with drag equal to the speed itself: 20
             // m/s gives drag 20, not 0.08.
-            this.rigidbody.drag = this.rigidbody.velocity.magnitude;
+            this.GetComponent<Rigidbody>().drag = this.GetComponent<Rigidbody>().velocity.magnitude;
         }
     }
 

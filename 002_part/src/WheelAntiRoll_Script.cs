@@ -24,9 +24,9 @@ public class WheelAntiRoll_Script : MonoBehaviour
         float _AntiRollForce = (_TravelL - _TravelR) * this.AntiRoll;
         // Force goes only to grounded wheels.
         if (_GroundedL)
-            this.rigidbody.AddForceAtPosition(WheelL.transform.up * -_AntiRollForce, WheelL.transform.position);
+            this.GetComponent<Rigidbody>().AddForceAtPosition(WheelL.transform.up * -_AntiRollForce, WheelL.transform.position);
         if (_GroundedR)
-            this.rigidbody.AddForceAtPosition(WheelR.transform.up * _AntiRollForce, WheelR.transform.position);
+            this.GetComponent<Rigidbody>().AddForceAtPosition(WheelR.transform.up * _AntiRollForce, WheelR.transform.position);
     }
 
     public void Main()

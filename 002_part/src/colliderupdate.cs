@@ -10,7 +10,7 @@ public class colliderupdate : MonoBehaviour {
 		degdi=0;}
 	void OnTriggerEnter (Collider other) {
 	
-	if (other.collider.tag == "Player"&& CarCheckpoint.currentLap>=tursayisi){
+	if (other.GetComponent<Collider>().tag == "Player"&& CarCheckpoint.currentLap>=tursayisi){
 	//load
 	Application.LoadLevel("loading1");
 	

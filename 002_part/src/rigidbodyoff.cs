@@ -10,7 +10,7 @@ public class rigidbodyoff : MonoBehaviour {
     private int yarisbitti;
     IEnumerator Start()
     {
-        rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+        GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
 
         uc.SetActive(true);
         yield return new WaitForSeconds(1);
@@ -22,7 +22,7 @@ public class rigidbodyoff : MonoBehaviour {
         yield return new WaitForSeconds(1);
        	bir.SetActive(false);
   
-        rigidbody.constraints = RigidbodyConstraints.None;
+        GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
     }
 
     void Update()
@@ -30,7 +30,7 @@ public class rigidbodyoff : MonoBehaviour {
         yarisbitti = PlayerPrefs.GetInt("yarisbitti");
         if (yarisbitti == 1)
         {
-            rigidbody.constraints = RigidbodyConstraints.FreezePosition;
+            GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
         }
     }
 }
