@@ -9,7 +9,7 @@ public class LapText : MonoBehaviour {
 
 	void Awake () {
 		
-		potext=(Text)GetComponent(typeof(Text));}
+		potext=GetComponent<Text>();}
 	
 	void OnGUI(){
 		

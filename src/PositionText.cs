@@ -6,7 +6,7 @@ public class PositionText : MonoBehaviour {
 	public Text potext;
 		void Awake () {
 		
-		potext=(Text)GetComponent(typeof(Text));}
+		potext=GetComponent<Text>();}
 	void OnGUI(){
 		
 		potext.text = "" + siralama.position + " / 3";

@@ -17,8 +17,8 @@ public static Transform playerTransform;
 	
 	void OnTriggerEnter (Collider other) {
 		if (other.CompareTag ("Player")) {
-				if (transform == ((CarCheckpoint)playerTransform.GetComponent (typeof(CarCheckpoint))).checkPointArray [CarCheckpoint.currentCheckpoint].transform) {
-						if (CarCheckpoint.currentCheckpoint + 1 < ((CarCheckpoint)playerTransform.GetComponent (typeof(CarCheckpoint))).checkPointArray.Length) {
+				if (transform == playerTransform.GetComponent<CarCheckpoint>().checkPointArray [CarCheckpoint.currentCheckpoint].transform) {
+						if (CarCheckpoint.currentCheckpoint + 1 < playerTransform.GetComponent<CarCheckpoint>().checkPointArray.Length) {
 								if (CarCheckpoint.currentCheckpoint == 0) {
 										CarCheckpoint.currentLap++;
 	
@@ -36,8 +36,8 @@ public static Transform playerTransform;
 		}
 
 		if (other.CompareTag ("AI_1")) {
-				if (transform == ((CarCheckpointAI)aitransform1.GetComponent (typeof(CarCheckpointAI))).checkPointArray [CarCheckpointAI.currentCheckpoint].transform) {
-						if (CarCheckpointAI.currentCheckpoint + 1 < ((CarCheckpointAI)aitransform1.GetComponent (typeof(CarCheckpointAI))).checkPointArray.Length) {
+				if (transform == aitransform1.GetComponent<CarCheckpointAI>().checkPointArray [CarCheckpointAI.currentCheckpoint].transform) {
+						if (CarCheckpointAI.currentCheckpoint + 1 < aitransform1.GetComponent<CarCheckpointAI>().checkPointArray.Length) {
 								if (CarCheckpointAI.currentCheckpoint == 0) {
 										CarCheckpointAI.currentLap++;
 	
@@ -54,8 +54,8 @@ public static Transform playerTransform;
 				}
 		}
 		if (other.CompareTag ("AI_2")) {
-						if (transform == ((CarCheckpointAI2)aitransform2.GetComponent (typeof(CarCheckpointAI2))).checkPointArray [CarCheckpointAI2.currentCheckpoint].transform) {
-								if (CarCheckpointAI2.currentCheckpoint + 1 < ((CarCheckpointAI2)aitransform2.GetComponent (typeof(CarCheckpointAI2))).checkPointArray.Length) {
+						if (transform == aitransform2.GetComponent<CarCheckpointAI2>().checkPointArray [CarCheckpointAI2.currentCheckpoint].transform) {
+								if (CarCheckpointAI2.currentCheckpoint + 1 < aitransform2.GetComponent<CarCheckpointAI2>().checkPointArray.Length) {
 										if (CarCheckpointAI2.currentCheckpoint == 0) {
 												CarCheckpointAI2.currentLap++;
 		

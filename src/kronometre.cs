@@ -17,7 +17,7 @@ public class kronometre : MonoBehaviour {
 	}
 	void Awake () {
 		
-		potext=(Text)GetComponent(typeof(Text));}
+		potext=GetComponent<Text>();}
 
 	void Update ()
 	{

@@ -142,7 +142,6 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public bool CompareTag(string t) => gameObject.CompareTag(t);
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
 
         public AudioSource audio => GetComponent<AudioSource>();
