@@ -54,7 +54,7 @@ public class DigerOyunlarimizKontrol : MonoBehaviour
 
         for (int i = 0; i < sayac; i++)
         {
-            string gurl = resimURL[i].ToString().Trim();
+            string gurl = resimURL[i].Trim();
             WWW www = new WWW(gurl);
             // Images load one after another, each waiting for the previous download.
             yield return www;
@@ -84,16 +84,16 @@ public class DigerOyunlarimizKontrol : MonoBehaviour
             // The day, month and year are tried in turn, and any one greater than its stored value
             // shows the panel. With stored day 15 and month 3, today's day 10 fails but month 4
             // passes, so the flag becomes 0.
-            if (System.Convert.ToInt32(System.DateTime.Now.Day) > dun)
+            if (System.DateTime.Now.Day > dun)
             {
                 PlayerPrefs.SetInt("digeroyunlarimiz", 0);
             }
-            else if (System.Convert.ToInt32(System.DateTime.Now.Month) > ay)
+            else if (System.DateTime.Now.Month > ay)
             {
                 PlayerPrefs.SetInt("digeroyunlarimiz", 0);
 
             }
-            else if (System.Convert.ToInt32(System.DateTime.Now.Year) > yil)
+            else if (System.DateTime.Now.Year > yil)
             {
                 PlayerPrefs.SetInt("digeroyunlarimiz", 0);
 

@@ -13,7 +13,7 @@ public class VunglePlugin : MonoBehaviour {
 		// methods on the current Unity activity.
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject obj = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		obj.Call("ADInit", ID, gameobjectname.name.ToString());
+		obj.Call("ADInit", ID, gameobjectname.name);
     } 
 
     public static void VungleShow()

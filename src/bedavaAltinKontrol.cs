@@ -81,7 +81,7 @@ public class bedavaAltinKontrol : MonoBehaviour {
         
         for (int i = 0; i < sayac; i++)
         {
-            string gurl = url [i].ToString ().Trim();
+            string gurl = url [i].Trim();
             WWW www = new WWW(gurl);
             // Images download one after another, and each yield waits for its download to finish.
             yield return www;

@@ -32,9 +32,9 @@ public class digeroyunlarimiz : MonoBehaviour
 	public void CikisBasildi()
 	{
 		PlayerPrefs.SetInt ("digeroyunlarimiz", 1);
-		PlayerPrefs.SetInt ("Dun1", System.Convert.ToInt32 (System.DateTime.Now.Day));
-		PlayerPrefs.SetInt ("Ay1", System.Convert.ToInt32 (System.DateTime.Now.Month));
-		PlayerPrefs.SetInt ("Yil1", System.Convert.ToInt32 (System.DateTime.Now.Year));
+		PlayerPrefs.SetInt ("Dun1", System.DateTime.Now.Day);
+		PlayerPrefs.SetInt ("Ay1", System.DateTime.Now.Month);
+		PlayerPrefs.SetInt ("Yil1", System.DateTime.Now.Year);
 		PlayerPrefs.SetInt ("Dunstart1", 1);
 	}
 }

@@ -28,15 +28,15 @@ public class gunlukaltinkontrol : MonoBehaviour
         dunstart = PlayerPrefs.GetInt("Dunstart");
         if (dunstart == 1)
         {
-            if (Convert.ToInt32(DateTime.Now.Day) > dun)
+            if (DateTime.Now.Day > dun)
             {
                 PlayerPrefs.SetInt("gunlukbonus", 0);
             }
-            else if (Convert.ToInt32(DateTime.Now.Month) > ay)
+            else if (DateTime.Now.Month > ay)
             {
                 PlayerPrefs.SetInt("gunlukbonus", 0);
             }
-            else if (Convert.ToInt32(DateTime.Now.Year) > yil)
+            else if (DateTime.Now.Year > yil)
             {
                 PlayerPrefs.SetInt("gunlukbonus", 0);
             }

@@ -9,9 +9,9 @@ public class gunlukbuton : MonoBehaviour
         altin = PlayerPrefs.GetInt("altin");
         PlayerPrefs.SetInt("altin", altin + 2000);
         PlayerPrefs.SetInt("gunlukbonus",1);
-        PlayerPrefs.SetInt("Dun", Convert.ToInt32(DateTime.Now.Day));
-        PlayerPrefs.SetInt("Ay", Convert.ToInt32(DateTime.Now.Month));
-        PlayerPrefs.SetInt("Yil", Convert.ToInt32(DateTime.Now.Year));
+        PlayerPrefs.SetInt("Dun", DateTime.Now.Day);
+        PlayerPrefs.SetInt("Ay", DateTime.Now.Month);
+        PlayerPrefs.SetInt("Yil", DateTime.Now.Year);
         PlayerPrefs.SetInt("Dunstart",1);
     }
 

@@ -15,7 +15,7 @@ public class hiztext : MonoBehaviour
     void OnGUI()
     {
 
-        potext.text = (CarTelemetry.SpeedMS * 4).ToString("");
+        potext.text = (CarTelemetry.SpeedMS * 4).ToString();
 
     }
 }
