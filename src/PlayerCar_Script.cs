@@ -139,32 +139,32 @@ public class PlayerCar_Script : MonoBehaviour
 
     public virtual void ShiftGears()
     {
-        int num;
+        int gear;
         if (this.EngineRPM >= this.MaxEngineRPM)
         {
-            num = this.CurrentGear;
+            gear = this.CurrentGear;
             // Upshift takes the first index whose RPM falls under the maximum. If none does, the
             // gear stays unchanged.
             for (int i = 0; i < this.GearRatio.Length; i++)
                 if (Mathf.Abs((BackLeftWheel.rpm + BackRightWheel.rpm) / 2) * this.GearRatio[i] * DifferentialRatio < this.MaxEngineRPM)
                 {
-                    num = i;
+                    gear = i;
                     break;
                 }
-            this.CurrentGear = num;
+            this.CurrentGear = gear;
         }
         if (this.EngineRPM <= this.MinEngineRPM)
         {
-            num = this.CurrentGear;
+            gear = this.CurrentGear;
             // Downshift scans from the last index and takes the first gear above the minimum. If
             // none qualifies, the gear stays unchanged.
             for (int i = this.GearRatio.Length - 1; i >= 0; i--)
                 if (Mathf.Abs((BackLeftWheel.rpm + BackRightWheel.rpm) / 2) * this.GearRatio[i] * DifferentialRatio > this.MinEngineRPM)
                 {
-                    num = i;
+                    gear = i;
                     break;
                 }
-            this.CurrentGear = num;
+            this.CurrentGear = gear;
         }
     }
 

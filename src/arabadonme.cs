@@ -13,10 +13,9 @@ public class arabadonme : MonoBehaviour {
 			{
 				timer=0;
 				if (transform.eulerAngles.z >= 70f && transform.eulerAngles.z <= 290f){
-				float cc = 0;
-				Vector3 vv = transform.eulerAngles ;
-				vv.z = cc;
-				 transform.eulerAngles = vv;
+				Vector3 angles = transform.eulerAngles ;
+				angles.z = 0;
+				 transform.eulerAngles = angles;
 				timer=2.5f;}
 			}
 		}

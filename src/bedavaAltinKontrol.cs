@@ -152,9 +152,7 @@ public class bedavaAltinKontrol : MonoBehaviour {
         // i=4 sets button 3 from secenek3.
         for (int i=4; i<19; i++)
         {
-           int tmpInt = PlayerPrefs.GetInt("secenek" + (i-1));
-
-            if (tmpInt == 1) {
+            if (PlayerPrefs.GetInt("secenek" + (i-1)) == 1) {
 
                 Color color = butonDizi[i-1].image.color;
                 color.a = 0.68f;

@@ -6,9 +6,9 @@ public class gaz1 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		foreach (Touch ua in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
-			if (ua.phase != TouchPhase.Ended&&ua.phase != TouchPhase.Canceled&&buton.HitTest(ua.position))
+			if (touch.phase != TouchPhase.Ended&&touch.phase != TouchPhase.Canceled&&buton.HitTest(touch.position))
 			{
 				PlayerPrefs.SetInt("gaz", 1);
 				break;

@@ -5,13 +5,13 @@ public class kronometre : MonoBehaviour {
 	
 	public static float Saniye;
 	public static float Dakika;
-	public static float Sanise;
+	public static float Salise;
 
 	public Text potext;
 
 	void Start ()
 	{
-		Sanise = 0;
+		Salise = 0;
 		Saniye =0;
 		Dakika =0;
 	}
@@ -22,11 +22,11 @@ public class kronometre : MonoBehaviour {
 	void Update ()
 	{
 	    
-		Sanise += Time.deltaTime*60 ;
-		if(Sanise >= 60)
+		Salise += Time.deltaTime*60 ;
+		if(Salise >= 60)
 		{   
 			Saniye +=1;
-			Sanise =0;
+			Salise =0;
 		}
 		if(Saniye >= 60)
 		{
@@ -37,7 +37,7 @@ public class kronometre : MonoBehaviour {
 	void OnGUI ()
 	{
 		
-		potext.text = Dakika.ToString("00") + "." + Saniye.ToString("00") +"." + Sanise.ToString("00") + "";
+		potext.text = Dakika.ToString("00") + "." + Saniye.ToString("00") +"." + Salise.ToString("00");
 		
 	}
 }
