@@ -81,16 +81,13 @@ public class bedavaAltinKontrol : MonoBehaviour {
         
         for (int i = 0; i < sayac; i++)
         {
-            string gurl = url [i].Trim();
-            WWW www = new WWW(gurl);
+            WWW www = new WWW(url [i].Trim());
             // Images download one after another, and each yield waits for its download to finish.
             yield return www;
             if (www.error != null) continue;
 
             spriteRect = new Rect(0, 0, www.texture.width, www.texture.height);
-            Vector2 geciciPivot = new Vector2(0.5f, 0.5f);
-            Sprite geciciSprite = Sprite.Create(www.texture, spriteRect, geciciPivot);
-            butonDizi[i].image.sprite = geciciSprite;
+            butonDizi[i].image.sprite = Sprite.Create(www.texture, spriteRect, new Vector2(0.5f, 0.5f));
         }
 
         
