@@ -93,6 +93,6 @@ public class startkontrol : MonoBehaviour {
 	
 	void  Update ()
 	{
-		Screen.sleepTimeout = (-1);
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }

@@ -196,6 +196,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
