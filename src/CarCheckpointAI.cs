@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class CarCheckpointAI : MonoBehaviour {
 
 	public Transform[] checkPointArray;

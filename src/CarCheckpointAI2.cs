@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class CarCheckpointAI2 : MonoBehaviour {
 
 	public Transform[] checkPointArray;

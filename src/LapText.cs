@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-[System.Serializable]
 public class LapText : MonoBehaviour {
 
 	public Text potext;

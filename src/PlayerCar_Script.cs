@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[System.Serializable]
 public class PlayerCar_Script : MonoBehaviour
 {
     public WheelCollider FrontLeftWheel;
@@ -166,9 +164,5 @@ public class PlayerCar_Script : MonoBehaviour
                 }
             this.CurrentGear = gear;
         }
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-[System.Serializable]
 public class PositionText : MonoBehaviour {
 
 	public Text potext;

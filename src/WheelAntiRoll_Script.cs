@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[System.Serializable]
 public class WheelAntiRoll_Script : MonoBehaviour
 {
     public WheelCollider WheelL;
@@ -27,9 +25,5 @@ public class WheelAntiRoll_Script : MonoBehaviour
             this.GetComponent<Rigidbody>().AddForceAtPosition(WheelL.transform.up * -_AntiRollForce, WheelL.transform.position);
         if (_GroundedR)
             this.GetComponent<Rigidbody>().AddForceAtPosition(WheelR.transform.up * _AntiRollForce, WheelR.transform.position);
-    }
-
-    public void Main()
-    {
     }
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-[System.Serializable]
 public class arabadonme : MonoBehaviour {
 
 	public float timer = 2.5f;

@@ -1,5 +1,4 @@
 using UnityEngine;
-[System.Serializable]
 public class checkpoints : MonoBehaviour {
 
 public static Transform playerTransform;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class colliderupdate : MonoBehaviour {
 
 	public static int degdi;

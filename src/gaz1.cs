@@ -1,5 +1,4 @@
 using UnityEngine;
-[System.Serializable]
 public class gaz1 : MonoBehaviour {
 
 	public GUITexture buton;

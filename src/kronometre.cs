@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-[System.Serializable]
 public class kronometre : MonoBehaviour {
 	
 	public static float Saniye;

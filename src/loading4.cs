@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-[System.Serializable]
 public class loading4 : MonoBehaviour {
 
 	// Use this for initialization

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-[System.Serializable]
 public class rigidbodyoff : MonoBehaviour {
 
     public GameObject uc;

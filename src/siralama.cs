@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class siralama : MonoBehaviour {
 
 	public static int position;

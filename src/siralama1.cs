@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class siralama1 : MonoBehaviour {
 
 	public float position;

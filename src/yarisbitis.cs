@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[System.Serializable]
 public class yarisbitis : MonoBehaviour {
 
 	public int tursayisi;
