@@ -8,7 +8,7 @@ public class WheelAntiRoll_Script : MonoBehaviour
 
     public void FixedUpdate()
     {
-        WheelHit _Hit = default(WheelHit);
+        WheelHit _Hit;
         float _TravelL = 1.0f;
         float _TravelR = 1.0f;
         bool _GroundedL = WheelL.GetGroundHit(out _Hit);
